@@ -72,8 +72,8 @@ public class Transform : MonoBehaviour
     public List<Transform> children = [];
     public Vector3 forward => Vector3.Transform(Vector3.UnitZ, rotation);
     public Transform GetChild(int index) => children[index];
-    const float radians = float.Pi / 180;
-    public void Rotate(float x, float y, float z) => rotation *= Quaternion.CreateFromYawPitchRoll(y * radians, x * radians, z * radians);
+    const float degree = float.Pi / 180;
+    public void Rotate(float x, float y, float z) => rotation *= Quaternion.CreateFromYawPitchRoll(y * degree, x * degree, z * degree);
 }
 
 public class Rigidbody : MonoBehaviour
